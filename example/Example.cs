@@ -10,7 +10,7 @@ public static class Example
     public static Dictionary<string, GameObject> scene;
 
     /// <summary>Builds the one scene that the scripts' fields describe, wired as the inspector would.</summary>
-    public static Dictionary<string, GameObject> Build()
+    public static void Build()
     {
         scene = new Dictionary<string, GameObject>();
         // Made in this order, so Start runs in it: the menus first, layerSwitch on the camera last.
@@ -94,7 +94,6 @@ public static class Example
         var circuit = New("lap_line").AddComponent<circuitManager>();
         circuit.lapsTexture = new Texture2D { name = "laps" };
         circuit.timeTexture = new Texture2D { name = "lap time" };
-        return scene;
     }
 
     static GameObject New(string name, bool active = true)

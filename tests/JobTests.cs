@@ -197,7 +197,6 @@ public class JobTests
         Assert.Equal(5, circuitManager.bestLapTime, 1);
         Assert.Equal(15.5, circuitManager.totalTimeSec, 1);
         Assert.Equal(1, Printed("LoadLevel 5"));
-
     }
 
     [Fact]

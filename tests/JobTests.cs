@@ -172,7 +172,7 @@ public class JobTests
     public void MainLoop()
     {
         Do("enter start_line", "wait 62.5");
-        Assert.True(Drew("1 : 3", 20));
+        Assert.True(Drew("1 : 2", 20));
         Assert.Contains(GUI.drawn, d => d.text == "time" && d.rect == new Rect(350, 10, 110, 20));
     }
 
@@ -188,14 +188,14 @@ public class JobTests
     [Fact]
     public void CircuitManager()
     {
-        Do("enter lap_line", "wait 10.5");
-        Assert.True(Drew("0 / 2") && Drew("00 : 10"));
+        Do("enter lap_line", "wait 70.5");
+        Assert.True(Drew("0 / 2") && Drew("01 : 10"));
         Do("enter lap_line", "wait 5");
-        Assert.True(Drew("1 / 2") && Drew("00 : 15"));
+        Assert.True(Drew("1 / 2") && Drew("01 : 15"));
         Do("enter lap_line", "wait 6.5");
         Assert.Equal(2, circuitManager.lapsed);
         Assert.Equal(5, circuitManager.bestLapTime, 1);
-        Assert.Equal(15.5, circuitManager.totalTimeSec, 1);
+        Assert.Equal(75.5, circuitManager.totalTimeSec, 1);
         Assert.Equal(1, Printed("LoadLevel 5"));
     }
 
@@ -236,7 +236,7 @@ public class JobTests
     public void StopWatch()
     {
         Assert.True(Drew("0:57"));
-        Do("wait 2.1");
+        Do("wait 3.1");
         Assert.True(Drew("1:0"));
     }
 

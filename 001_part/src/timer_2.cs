@@ -21,7 +21,7 @@ public GameObject nextlevel;
 			float minutes  = messageTime  /  60; //Divide the elapsed time by sixty to get the minutes.
 			int seconds = (int)(messageTime % 60);//Use the euclidean division for the seconds.
 	int fraction = (int)((messageTime * 100) % 100);
-	string timeScore = string.Format ("{0:00}:{1:00}:{2:00}", minutes, seconds, fraction);
+	string timeScore = string.Format ("{0:00}:{1:00}:{2:00}", (int)minutes, seconds, fraction);
 
 	//update the label value
 	textTime = timeScore ; 

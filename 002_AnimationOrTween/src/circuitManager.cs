@@ -43,10 +43,10 @@ public class circuitManager : MonoBehaviour
             seconds += Time.deltaTime;
             totalTimeSec += Time.deltaTime;
             currentTime += Time.deltaTime;
-        if (seconds > 59)
+        if (seconds >= 60)
         {
             minutes++;
-            seconds = 0;
+            seconds -= 60;
         }
         }
 	}

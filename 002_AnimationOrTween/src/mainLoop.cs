@@ -32,10 +32,10 @@ public class mainLoop : MonoBehaviour
             {	
 			seconds += Time.deltaTime;
             timer += (int)seconds;
-            if (seconds > 59)
+            if (seconds >= 60)
             {
                 minutes++;
-                seconds = 0;
+                seconds -= 60;
             }
            }
 	}

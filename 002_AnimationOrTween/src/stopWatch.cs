@@ -6,17 +6,17 @@ public class stopWatch : MonoBehaviour
     int minutes;
     int timer;
     /// <summary>
-    /// Starting at 57 means minutes first increments about two seconds in.
+    /// Starting at 57 means minutes first increments about three seconds in.
     /// </summary>
     float seconds=57;
 	void FixedUpdate ()
 	{
         seconds += Time.deltaTime;
         timer += (int)seconds;
-		if (seconds > 59) 
+		if (seconds >= 60) 
 		{
 			minutes++;
-			seconds =0;					
+			seconds -= 60;					
 		}
 
 	}

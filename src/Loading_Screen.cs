@@ -15,9 +15,8 @@ public class Loading_Screen : MonoBehaviour {
 
 		void Start(){
 		
-	bool askari =true;
 			// The first Start clears the flag, so later Update calls skip the picture.
-			if(LoadingScreenOn == askari){ 
+			if(LoadingScreenOn){ 
 				LoadingScreenOn=false;     
 						guiTexture.enabled = false;
 						}
@@ -26,8 +25,7 @@ public class Loading_Screen : MonoBehaviour {
 		
 		
 		void Update () {
-		bool askari =true;
-			if (LoadingScreenOn == askari)
+			if (LoadingScreenOn)
 			{
 				Debug.Log("loading"); 
 							RandomPic();

@@ -29,11 +29,10 @@ public GameObject nextlevel;
 	int seconds = (int)(messageTime % 60);//Use the euclidean division for the seconds.
 	// Hundredths of a second, so 75.258 s displays as 01:15:25.
 	int fraction = (int)((messageTime * 100) % 100);
-	string timeScore = string.Format ("{0:00}:{1:00}:{2:00}", minutes, seconds, fraction);
 
 	//update the label value
-	textTime = timeScore ; 
-	(GetComponent(typeof(GUIText)) as GUIText).text = textTime;
+	textTime = string.Format ("{0:00}:{1:00}:{2:00}", minutes, seconds, fraction);
+	guiText.text = textTime;
 
 // minutes is truncated, so this fires from 60 through 119 seconds, on every GUI call.
 if (minutes == 1)

@@ -21,11 +21,10 @@ public GameObject nextlevel;
 			float minutes  = messageTime  /  60; //Divide the elapsed time by sixty to get the minutes.
 			int seconds = (int)(messageTime % 60);//Use the euclidean division for the seconds.
 	int fraction = (int)((messageTime * 100) % 100);
-	string timeScore = string.Format ("{0:00}:{1:00}:{2:00}", (int)minutes, seconds, fraction);
 
 	//update the label value
-	textTime = timeScore ; 
-	(GetComponent(typeof(GUIText)) as GUIText).text = textTime;
+	textTime = string.Format ("{0:00}:{1:00}:{2:00}", (int)minutes, seconds, fraction);
+	guiText.text = textTime;
 
 // Fires once 30 seconds have passed since Start, and is reapplied on every GUI call afterwards.
 if (minutes >= 0.5f)

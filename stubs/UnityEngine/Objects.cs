@@ -41,9 +41,7 @@ namespace UnityEngine
             return component;
         }
 
-        public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
-
-        public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
+        public T GetComponent<T>() where T : Component => (T)components.Find(c => c is T);
 
         /// <summary>Calls the method on every script of this object, if it is active.</summary>
         public void SendMessage(string methodName, object value)
@@ -64,8 +62,6 @@ namespace UnityEngine
         public GUITexture guiTexture => GetComponent<GUITexture>();
 
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
-
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
     }
 
     public class Behaviour : Component

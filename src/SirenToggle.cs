@@ -18,9 +18,9 @@ public class SirenToggle : MonoBehaviour {
 		void OnGUI () {
 		
 		// Uses the same 800x480 reference layout as the menu buttons.
-		float ratio = Screen.width / 800.0f;
-		float ratio1 = Screen.height / 480.0f;
-		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (ratio, ratio1, 1));
+		float ratioX = Screen.width / 800.0f;
+		float ratioY = Screen.height / 480.0f;
+		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (ratioX, ratioY, 1));
 		
 		GUI.skin = siren;
 		if (GUI.Button(new Rect (10,0,100,100),""))

@@ -7,7 +7,7 @@ public class TouchRotator : MonoBehaviour {
 		
 		private float h= 0f;
 		private float v= 0f;
-		private float horozontalSpeed= 1f;
+		private float horizontalSpeed= 1f;
 		private float verticalSpeed= 1f;
 public Transform toopa;
 		void Update () {
@@ -23,10 +23,10 @@ if(Input.touchCount == 1)
 	
 	if(touch.phase == TouchPhase.Moved){
 		
-	  h= horozontalSpeed*touch.deltaPosition.x;
+	  h= horizontalSpeed*touch.deltaPosition.x;
 		
-		// 0.017453292 is pi/180, so a 10-pixel drag turns about 0.17 radians.
-		transform.RotateAroundLocal(referenceCamera.up, -0.017453292f*h);
+		// RotateAroundLocal takes radians: a 10-pixel drag turns 10 degrees.
+		transform.RotateAroundLocal(referenceCamera.up, -Mathf.Deg2Rad*h);
 	
 	}
 	

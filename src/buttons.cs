@@ -32,9 +32,9 @@ public class buttons : MonoBehaviour {
 		
 			// Layout is authored for 800x480, and each axis is scaled separately. At 1600x960, a
 			// 120-unit button draws 240 pixels.
-			float ratio = Screen.width / 800.0f;
-		float ratio1 = Screen.height / 480.0f;
-		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (ratio, ratio1, 1));
+			float ratioX = Screen.width / 800.0f;
+		float ratioY = Screen.height / 480.0f;
+		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (ratioX, ratioY, 1));
 		
 		if ( GUI.RepeatButton(new Rect (30,320,120,120),"",breakStyle))
 		{

@@ -68,6 +68,8 @@ namespace UnityEngine
 
     public static class Mathf
     {
+        public const float Deg2Rad = MathF.PI / 180;
+
         public static float Min(float a, float b) => a < b ? a : b;
     }
 }

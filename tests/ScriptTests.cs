@@ -9,14 +9,14 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job of ../shared/jobs.md, then the rules the jobs rest on. Each runs on a freshly
+/// One test for each script that acts, then the rules the scripts rest on. Each runs on a freshly
 /// built example scene, fed through the example's own commands.
 /// </summary>
-public class JobTests
+public class ScriptTests
 {
     StringWriter output;
 
-    public JobTests() { NewScene(); }
+    public ScriptTests() { NewScene(); }
 
     void NewScene(int played = 0, float timeScale = 1)
     {
